@@ -11,14 +11,3 @@ namespace MachineInfo
 		}
 	}
 }
-
-namespace aP9fDSM9NdMs9qcC6w
-{
-	internal static class Messages
-	{
-		internal static string Iuom3DPBWA(int id)
-		{
-			return MachineInfo.Messages.GetString(id);;
-		}
-	}
-}

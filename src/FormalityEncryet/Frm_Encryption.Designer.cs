@@ -4,6 +4,7 @@ namespace FormalityEncryet
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
+    using MachineInfo;
 
     public class Frm_Encryption : Form
     {
@@ -59,20 +60,20 @@ namespace FormalityEncryet
 
             if (textBoxFilePath.Text == "")
             {
-                MessageBox.Show(aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(0));
+                MessageBox.Show(Messages.GetString(0));
                 return;
             }
 
             FileInfo info = new FileInfo(textBoxFilePath.Text.Trim());
             if (!info.Exists)
             {
-                MessageBox.Show(aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(32));
+                MessageBox.Show(Messages.GetString(32));
                 return;
             }
 
-            if (info.Extension.ToUpper() != aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(56))
+            if (info.Extension.ToUpper() != Messages.GetString(56))
             {
-                MessageBox.Show(aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(68));
+                MessageBox.Show(Messages.GetString(68));
                 return;
             }
 
@@ -80,29 +81,29 @@ namespace FormalityEncryet
 
             if (radioButtonDate.Checked)
             {
-                limitText = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(104) + dateTimePickerExpiry.Value.ToShortDateString() + aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(110);
+                limitText = Messages.GetString(104) + dateTimePickerExpiry.Value.ToShortDateString() + Messages.GetString(110);
             }
             if (radioButtonLimit1.Checked)
             {
-                limitText = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(104) + ((int) numericLimit1.Value).ToString() + aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(116);
+                limitText = Messages.GetString(104) + ((int) numericLimit1.Value).ToString() + Messages.GetString(116);
             }
             if (radioButtonLimit2.Checked)
             {
-                limitText = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(104) + ((int) numericLimit2.Value).ToString() + aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(122);
+                limitText = Messages.GetString(104) + ((int) numericLimit2.Value).ToString() + Messages.GetString(122);
             }
             if (radioButtonLimit3.Checked)
             {
-                limitText = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(104) + ((int) numericLimit3.Value).ToString() + aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(128);
+                limitText = Messages.GetString(104) + ((int) numericLimit3.Value).ToString() + Messages.GetString(128);
             }
 
             if (machineKey.Trim() == "")
             {
-                MessageBox.Show(aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(134));
+                MessageBox.Show(Messages.GetString(134));
                 return;
             }
             keyGenerator.AppendToFile(MachineInfo.HardwareProbe.MachineKeyGenerator.BasePath, machineKey.Trim() + limitText.Trim());
             keyGenerator.WriteKeyFile(machineKey.Trim());
-            MessageBox.Show(aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(166));
+            MessageBox.Show(Messages.GetString(166));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -188,60 +189,60 @@ namespace FormalityEncryet
             this.SuspendLayout();
             checkBox1.AutoSize = true;
             checkBox1.Location = new System.Drawing.Point(0x15, 0x22);
-            checkBox1.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(190);
+            checkBox1.Name = Messages.GetString(190);
             checkBox1.Size = new System.Drawing.Size(0x48, 0x10);
             checkBox1.TabIndex = 0;
-            checkBox1.Tag = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(220);
-            checkBox1.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(226);
+            checkBox1.Tag = Messages.GetString(220);
+            checkBox1.Text = Messages.GetString(226);
             checkBox1.UseVisualStyleBackColor = true;
             this.tabControl.Controls.Add(this.tabPageHardware);
             this.tabControl.Controls.Add(this.tabPageLimits);
             this.tabControl.Location = new System.Drawing.Point(4, 5);
-            this.tabControl.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(238);
+            this.tabControl.Name = Messages.GetString(238);
             this.tabControl.SelectedIndex = 0;
             this.tabControl.Size = new System.Drawing.Size(0x13f, 0xf6);
             this.tabControl.TabIndex = 3;
             this.tabPageHardware.Controls.Add(this.groupBoxFile);
             this.tabPageHardware.Controls.Add(this.groupBoxHardware);
             this.tabPageHardware.Location = new System.Drawing.Point(4, 0x16);
-            this.tabPageHardware.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(264);
+            this.tabPageHardware.Name = Messages.GetString(264);
             this.tabPageHardware.Padding = new Padding(3);
             this.tabPageHardware.Size = new System.Drawing.Size(0x137, 220);
             this.tabPageHardware.TabIndex = 0;
-            this.tabPageHardware.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(292);
+            this.tabPageHardware.Text = Messages.GetString(292);
             this.tabPageHardware.UseVisualStyleBackColor = true;
             this.groupBoxFile.Controls.Add(this.buttonGenerate);
             this.groupBoxFile.Controls.Add(this.labelFilePath);
             this.groupBoxFile.Controls.Add(this.buttonBrowse);
             this.groupBoxFile.Controls.Add(this.textBoxFilePath);
             this.groupBoxFile.Location = new System.Drawing.Point(6, 0x79);
-            this.groupBoxFile.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(308);
+            this.groupBoxFile.Name = Messages.GetString(308);
             this.groupBoxFile.Size = new System.Drawing.Size(0x129, 100);
             this.groupBoxFile.TabIndex = 1;
             this.groupBoxFile.TabStop = false;
-            this.groupBoxFile.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(330);
+            this.groupBoxFile.Text = Messages.GetString(330);
             this.buttonGenerate.Location = new System.Drawing.Point(0xb8, 0x47);
-            this.buttonGenerate.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(348);
+            this.buttonGenerate.Name = Messages.GetString(348);
             this.buttonGenerate.Size = new System.Drawing.Size(0x5d, 0x17);
             this.buttonGenerate.TabIndex = 3;
-            this.buttonGenerate.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(330);
+            this.buttonGenerate.Text = Messages.GetString(330);
             this.buttonGenerate.UseVisualStyleBackColor = true;
             this.buttonGenerate.Click += new EventHandler(this.buttonGenerate_Click);
             this.labelFilePath.AutoSize = true;
             this.labelFilePath.Location = new System.Drawing.Point(9, 0x11);
-            this.labelFilePath.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(372);
+            this.labelFilePath.Name = Messages.GetString(372);
             this.labelFilePath.Size = new System.Drawing.Size(0x7d, 12);
             this.labelFilePath.TabIndex = 2;
-            this.labelFilePath.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(388);
+            this.labelFilePath.Text = Messages.GetString(388);
             this.buttonBrowse.Location = new System.Drawing.Point(0xf4, 0x26);
-            this.buttonBrowse.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(412);
+            this.buttonBrowse.Name = Messages.GetString(412);
             this.buttonBrowse.Size = new System.Drawing.Size(0x21, 0x17);
             this.buttonBrowse.TabIndex = 1;
-            this.buttonBrowse.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(438);
+            this.buttonBrowse.Text = Messages.GetString(438);
             this.buttonBrowse.UseVisualStyleBackColor = true;
             this.buttonBrowse.Click += new EventHandler(this.buttonBrowse_Click);
             this.textBoxFilePath.Location = new System.Drawing.Point(10, 0x26);
-            this.textBoxFilePath.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(448);
+            this.textBoxFilePath.Name = Messages.GetString(448);
             this.textBoxFilePath.Size = new System.Drawing.Size(0xe4, 0x15);
             this.textBoxFilePath.TabIndex = 0;
             this.groupBoxHardware.Controls.Add(this.comboBoxItems);
@@ -250,47 +251,47 @@ namespace FormalityEncryet
             this.groupBoxHardware.Controls.Add(this.checkBoxItem2);
             this.groupBoxHardware.Controls.Add(checkBox1);
             this.groupBoxHardware.Location = new System.Drawing.Point(6, 6);
-            this.groupBoxHardware.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(476);
+            this.groupBoxHardware.Name = Messages.GetString(476);
             this.groupBoxHardware.Size = new System.Drawing.Size(0x129, 0x6d);
             this.groupBoxHardware.TabIndex = 0;
             this.groupBoxHardware.TabStop = false;
-            this.groupBoxHardware.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(514);
+            this.groupBoxHardware.Text = Messages.GetString(514);
             this.comboBoxItems.FormattingEnabled = true;
             this.comboBoxItems.Location = new System.Drawing.Point(0x92, 0x38);
-            this.comboBoxItems.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(528);
+            this.comboBoxItems.Name = Messages.GetString(528);
             this.comboBoxItems.Size = new System.Drawing.Size(0x54, 20);
             this.comboBoxItems.TabIndex = 15;
             this.checkBoxItem4.AutoSize = true;
             this.checkBoxItem4.Location = new System.Drawing.Point(0x92, 0x22);
-            this.checkBoxItem4.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(558);
+            this.checkBoxItem4.Name = Messages.GetString(558);
             this.checkBoxItem4.Size = new System.Drawing.Size(0x54, 0x10);
             this.checkBoxItem4.TabIndex = 3;
-            this.checkBoxItem4.Tag = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(588);
-            this.checkBoxItem4.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(594);
+            this.checkBoxItem4.Tag = Messages.GetString(588);
+            this.checkBoxItem4.Text = Messages.GetString(594);
             this.checkBoxItem4.UseVisualStyleBackColor = true;
             this.checkBoxItem3.AutoSize = true;
             this.checkBoxItem3.Location = new System.Drawing.Point(0x15, 0x4e);
-            this.checkBoxItem3.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(608);
+            this.checkBoxItem3.Name = Messages.GetString(608);
             this.checkBoxItem3.Size = new System.Drawing.Size(0x60, 0x10);
             this.checkBoxItem3.TabIndex = 2;
-            this.checkBoxItem3.Tag = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(636);
-            this.checkBoxItem3.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(642);
+            this.checkBoxItem3.Tag = Messages.GetString(636);
+            this.checkBoxItem3.Text = Messages.GetString(642);
             this.checkBoxItem3.UseVisualStyleBackColor = true;
             this.checkBoxItem2.AutoSize = true;
             this.checkBoxItem2.Location = new System.Drawing.Point(0x15, 0x38);
-            this.checkBoxItem2.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(658);
+            this.checkBoxItem2.Name = Messages.GetString(658);
             this.checkBoxItem2.Size = new System.Drawing.Size(0x4e, 0x10);
             this.checkBoxItem2.TabIndex = 1;
-            this.checkBoxItem2.Tag = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(686);
-            this.checkBoxItem2.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(692);
+            this.checkBoxItem2.Tag = Messages.GetString(686);
+            this.checkBoxItem2.Text = Messages.GetString(692);
             this.checkBoxItem2.UseVisualStyleBackColor = true;
             this.tabPageLimits.Controls.Add(this.groupBoxUsage);
             this.tabPageLimits.Controls.Add(this.groupBoxDate);
             this.tabPageLimits.Location = new System.Drawing.Point(4, 0x16);
-            this.tabPageLimits.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(708);
+            this.tabPageLimits.Name = Messages.GetString(708);
             this.tabPageLimits.Size = new System.Drawing.Size(0x137, 220);
             this.tabPageLimits.TabIndex = 1;
-            this.tabPageLimits.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(736);
+            this.tabPageLimits.Text = Messages.GetString(736);
             this.tabPageLimits.UseVisualStyleBackColor = true;
             this.groupBoxUsage.Controls.Add(this.radioButtonLimit3);
             this.groupBoxUsage.Controls.Add(this.radioButtonLimit2);
@@ -299,89 +300,89 @@ namespace FormalityEncryet
             this.groupBoxUsage.Controls.Add(this.numericLimit2);
             this.groupBoxUsage.Controls.Add(this.numericLimit1);
             this.groupBoxUsage.Location = new System.Drawing.Point(0x11, 0x54);
-            this.groupBoxUsage.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(748);
+            this.groupBoxUsage.Name = Messages.GetString(748);
             this.groupBoxUsage.Size = new System.Drawing.Size(0x119, 0x77);
             this.groupBoxUsage.TabIndex = 1;
             this.groupBoxUsage.TabStop = false;
-            this.groupBoxUsage.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(780);
+            this.groupBoxUsage.Text = Messages.GetString(780);
             this.radioButtonLimit3.AutoSize = true;
             this.radioButtonLimit3.Location = new System.Drawing.Point(0x21, 0x59);
-            this.radioButtonLimit3.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(792);
+            this.radioButtonLimit3.Name = Messages.GetString(792);
             this.radioButtonLimit3.Size = new System.Drawing.Size(0x47, 0x10);
             this.radioButtonLimit3.TabIndex = 8;
             this.radioButtonLimit3.TabStop = true;
-            this.radioButtonLimit3.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(818);
+            this.radioButtonLimit3.Text = Messages.GetString(818);
             this.radioButtonLimit3.UseVisualStyleBackColor = true;
             this.radioButtonLimit3.MouseUp += new MouseEventHandler(this.radioButton_MouseUp);
             this.radioButtonLimit2.AutoSize = true;
             this.radioButtonLimit2.Location = new System.Drawing.Point(0x21, 0x3a);
-            this.radioButtonLimit2.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(830);
+            this.radioButtonLimit2.Name = Messages.GetString(830);
             this.radioButtonLimit2.Size = new System.Drawing.Size(0x47, 0x10);
             this.radioButtonLimit2.TabIndex = 7;
             this.radioButtonLimit2.TabStop = true;
-            this.radioButtonLimit2.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(852);
+            this.radioButtonLimit2.Text = Messages.GetString(852);
             this.radioButtonLimit2.UseVisualStyleBackColor = true;
             this.radioButtonLimit2.MouseUp += new MouseEventHandler(this.radioButton_MouseUp);
             this.radioButtonLimit1.AutoSize = true;
             this.radioButtonLimit1.Location = new System.Drawing.Point(0x21, 0x1b);
-            this.radioButtonLimit1.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(864);
+            this.radioButtonLimit1.Name = Messages.GetString(864);
             this.radioButtonLimit1.Size = new System.Drawing.Size(0x47, 0x10);
             this.radioButtonLimit1.TabIndex = 6;
             this.radioButtonLimit1.TabStop = true;
-            this.radioButtonLimit1.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(890);
+            this.radioButtonLimit1.Text = Messages.GetString(890);
             this.radioButtonLimit1.UseVisualStyleBackColor = true;
             this.radioButtonLimit1.MouseUp += new MouseEventHandler(this.radioButton_MouseUp);
             this.numericLimit3.Location = new System.Drawing.Point(0x72, 0x56);
             this.numericLimit3.Maximum = new decimal(new int[] { 0x186a0, 0, 0, 0 });
-            this.numericLimit3.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(902);
+            this.numericLimit3.Name = Messages.GetString(902);
             this.numericLimit3.Size = new System.Drawing.Size(0x83, 0x15);
             this.numericLimit3.TabIndex = 5;
             this.numericLimit2.Location = new System.Drawing.Point(0x72, 0x37);
             this.numericLimit2.Maximum = new decimal(new int[] { 0x2710, 0, 0, 0 });
-            this.numericLimit2.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(928);
+            this.numericLimit2.Name = Messages.GetString(928);
             this.numericLimit2.Size = new System.Drawing.Size(0x83, 0x15);
             this.numericLimit2.TabIndex = 4;
             this.numericLimit1.Location = new System.Drawing.Point(0x72, 0x18);
             this.numericLimit1.Maximum = new decimal(new int[] { 0x3e8, 0, 0, 0 });
-            this.numericLimit1.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(950);
+            this.numericLimit1.Name = Messages.GetString(950);
             this.numericLimit1.Size = new System.Drawing.Size(0x83, 0x15);
             this.numericLimit1.TabIndex = 3;
             this.groupBoxDate.Controls.Add(this.radioButtonDate);
             this.groupBoxDate.Controls.Add(this.dateTimePickerExpiry);
             this.groupBoxDate.Controls.Add(this.labelDate);
             this.groupBoxDate.Location = new System.Drawing.Point(0x11, 13);
-            this.groupBoxDate.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(974);
+            this.groupBoxDate.Name = Messages.GetString(974);
             this.groupBoxDate.Size = new System.Drawing.Size(0x119, 0x37);
             this.groupBoxDate.TabIndex = 0;
             this.groupBoxDate.TabStop = false;
-            this.groupBoxDate.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1004);
+            this.groupBoxDate.Text = Messages.GetString(1004);
             this.radioButtonDate.AutoSize = true;
             this.radioButtonDate.Location = new System.Drawing.Point(0x21, 0x18);
-            this.radioButtonDate.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1016);
+            this.radioButtonDate.Name = Messages.GetString(1016);
             this.radioButtonDate.Size = new System.Drawing.Size(0x47, 0x10);
             this.radioButtonDate.TabIndex = 2;
             this.radioButtonDate.TabStop = true;
-            this.radioButtonDate.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1040);
+            this.radioButtonDate.Text = Messages.GetString(1040);
             this.radioButtonDate.UseVisualStyleBackColor = true;
             this.radioButtonDate.MouseUp += new MouseEventHandler(this.radioButton_MouseUp);
             this.dateTimePickerExpiry.Location = new System.Drawing.Point(0x72, 0x15);
-            this.dateTimePickerExpiry.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1052);
+            this.dateTimePickerExpiry.Name = Messages.GetString(1052);
             this.dateTimePickerExpiry.Size = new System.Drawing.Size(0x83, 0x15);
             this.dateTimePickerExpiry.TabIndex = 1;
             this.labelDate.AutoSize = true;
             this.labelDate.Location = new System.Drawing.Point(0x26, 0x1a);
-            this.labelDate.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1086);
+            this.labelDate.Name = Messages.GetString(1086);
             this.labelDate.Size = new System.Drawing.Size(0x41, 12);
             this.labelDate.TabIndex = 0;
-            this.labelDate.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1102);
-            this.openFileDialog.FileName = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1116);
+            this.labelDate.Text = Messages.GetString(1102);
+            this.openFileDialog.FileName = Messages.GetString(1116);
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new System.Drawing.Size(0x148, 0xfe);
             base.Controls.Add(this.tabControl);
-            this.Icon = (Icon) resources.GetObject(aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1150));
-            base.Name = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1174);
-            this.Text = aP9fDSM9NdMs9qcC6w.Messages.Iuom3DPBWA(1206);
+            this.Icon = (Icon) resources.GetObject(Messages.GetString(1150));
+            base.Name = Messages.GetString(1174);
+            this.Text = Messages.GetString(1206);
             base.Shown += new EventHandler(this.Frm_Encryption_Shown);
             this.tabControl.ResumeLayout(false);
             this.tabPageHardware.ResumeLayout(false);
