@@ -19,13 +19,11 @@ namespace MachineInfo
 			public static string FileName = "";
 
 			public string GetHostName() {
-				string name;;
-				return name = System.Net.Dns.GetHostName();;
+				return System.Net.Dns.GetHostName();;
 			}
 
 			public string GetIpAddress() {
-				string str1 = System.Net.Dns.GetHostName();;
-				System.Net.IPHostEntry IPHost1 = System.Net.Dns.GetHostEntry(str1);;
+				System.Net.IPHostEntry IPHost1 = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());;
 				// Only the first address of the host entry is used; an empty address list gives an
 				// empty string.
 				for (IEnumerator iEnum = IPHost1.AddressList.GetEnumerator();iEnum.MoveNext();)
@@ -143,7 +141,7 @@ namespace MachineInfo
 				char[] chars = new char[x];;
 				for(i=0; i< abytes.Length; i++)
 				{
-					abytes[i] = System.Convert.ToByte(System.Convert.ToInt32(abytes[i]) ^ System.Convert.ToInt32(bbytes[recCount]));;
+					abytes[i] = (byte)(abytes[i] ^ bbytes[recCount]);;
 				}
 				System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();;
 				d.GetChars(abytes,0,abytes.Length,chars,0);;
@@ -197,10 +195,7 @@ namespace MachineInfo
 							if(hdwid.Trim() != "")
 							{
 								CollectedCount++;;
-								// A placeholder is added, then overwritten at the same index, so
-								// CollectedCount equals malist.Count here.
-								malist.Add(CollectedCount);;
-								malist[CollectedCount-1] = hdwid;;
+								malist.Add(hdwid);;
 								hdwid=null;;
 							}
 						}
@@ -239,12 +234,12 @@ namespace MachineInfo
 			/// The file must already exist. Exactly 100 zero-padded bytes are appended, and a
 			/// serial longer than 100 UTF-8 bytes throws and shows the failure message.
 			/// </summary>
-			public void AppendToFile(String finalkey, string serial) {
+			public void AppendToFile(string filePath, string serial) {
 				byte[] bytes = new byte[100];;
 				char[] chars = new char[100];;
 				try {
 					serial = serial.Trim();;
-					System.IO.FileStream fs = new System.IO.FileStream(finalkey, System.IO.FileMode.Open);;
+					System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open);;
 					chars = serial.ToCharArray();;
 					fs.Seek(0, System.IO.SeekOrigin.End);;
 					System.Text.Encoder d = System.Text.Encoding.UTF8.GetEncoder();;
