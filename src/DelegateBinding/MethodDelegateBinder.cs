@@ -18,7 +18,7 @@ namespace DelegateBinding
 			FieldInfo[] fi = classType.GetFields();
 			foreach(FieldInfo f in fi)
 			{
-				MethodInfo mi = (MethodInfo)ManifestModule.ResolveMethod((int)0x6000000 + f.MetadataToken);
+				MethodInfo mi = (MethodInfo)ManifestModule.ResolveMethod(0x6000000 + f.MetadataToken);
 				f.SetValue(null,Delegate.CreateDelegate(classType,mi));
 			}
 		}

@@ -113,7 +113,7 @@ namespace FormalityEncryet
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 textBoxFilePath.Text = openFileDialog.FileName;
-                MachineInfo.HardwareProbe.MachineKeyGenerator.BasePath = openFileDialog.FileName.ToString();
+                MachineInfo.HardwareProbe.MachineKeyGenerator.BasePath = openFileDialog.FileName;
                 FileInfo info = new FileInfo(textBoxFilePath.Text.Trim());
                 fileName = info.Name;
                 MachineInfo.HardwareProbe.MachineKeyGenerator.FileName = fileName.Substring(0, fileName.Length - 4);
